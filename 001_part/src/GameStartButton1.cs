@@ -9,7 +9,7 @@ public class GameStartButton1 : MonoBehaviour
 	public virtual void Start()
 	{
 		// Clears both keys on load so no popup or menu-music state carries over.
-		PlayerPrefs.SetInt("PopupOn", 0);
+		PlayerPrefs.SetInt("PopUpOn", 0);
 		PlayerPrefs.SetInt("PlayMenuMusic", 0);
 	}
 

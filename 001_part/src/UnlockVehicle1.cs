@@ -31,8 +31,7 @@ public GameObject levelpopup1;
 	else if (levelpopup1.active == popupShown)
       {
       levelpopup1.active = false;
-      // This writes "PopupOn", which is a different key from "PopUpOn".
-      PlayerPrefs.SetInt("PopupOn", 0);
+      PlayerPrefs.SetInt("PopUpOn", 0);
       }
       else levelpopup1.active = true;
   

@@ -12,7 +12,7 @@ public class MakeShareImage1 : MonoBehaviour {
 		screenTexture.Apply();
 
 		byte[] dataToSave = screenTexture.EncodeToPNG();
-		string destination = System.IO.Path.Combine(Application.persistentDataPath, System.DateTime.Now.ToString( "shareimage1" ) + ".png");
+		string destination = System.IO.Path.Combine(Application.persistentDataPath, "shareimage1.png");
 		File.WriteAllBytes(destination, dataToSave);
 	}
 

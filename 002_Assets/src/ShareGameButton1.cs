@@ -24,8 +24,7 @@ public class ShareGameButton1 : MonoBehaviour {
 		
 		AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
 
-		// A path starting with a slash is absolute for java.io.File.
-		AndroidJavaObject fileObject = new AndroidJavaObject("java.io.File", imageFileName);
+		AndroidJavaObject fileObject = new AndroidJavaObject("java.io.File", Application.persistentDataPath + imageFileName);
 		AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("fromFile", fileObject);
 
 

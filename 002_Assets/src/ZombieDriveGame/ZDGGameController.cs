@@ -99,7 +99,7 @@ namespace ZombieDriveGame
 		public GameObject bonus10;
 		public GameObject bonus50;
 		public GameObject maincamera;
-		internal GameObject menumusic1;
+		public GameObject menumusic1;
 		/// <summary>
 		/// Counted in frames, not seconds. If 250 frames pass, the bonus streak in bonuscounter1 is
 		/// cleared.

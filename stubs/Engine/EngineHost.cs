@@ -39,6 +39,7 @@ namespace UnityEngine
 			fixedTime = 0;
 			PlayerPrefs.DeleteAll();
 			Time.Reset();
+			Random.random = new System.Random(1);
 			Input.EndFrame();
 			SceneManager.active = new Scene(0, SceneNames.Length > 0 ? SceneNames[0] : "Scene0");
 			ClipsPlayed.Clear();

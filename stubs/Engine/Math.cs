@@ -106,7 +106,8 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		private static readonly System.Random random = new System.Random();
+		/// <summary>Seeded the same on every EngineHost.Reset, so a run repeats.</summary>
+		internal static System.Random random = new System.Random(1);
 		public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
 		/// <summary>An int from min up to but not including max; min when the range is empty.</summary>
 		public static int Range(int min, int max) => max > min ? random.Next(min, max) : min;

@@ -162,8 +162,7 @@ namespace ZombieDriveExample
 				Scenes.Make("HordeZombie", c.fuelemptyhorde1.transform).AddComponent<Animator>().gameObject.AddComponent<ZombieAI2>().gameObject.AddComponent<RemoveZombies2>();
 
 			c.tutorial1 = Scenes.Make("Tutorial1", null, false);
-			Scenes.Fill(c.tutorial1.AddComponent<Tutorial1>(), "zombiehand1", "text1");
-			Scenes.Fill(c.tutorial1.AddComponent<TutorialTimer1>());
+			c.tutorial1.AddComponent<TutorialTimer1>().text1 = Scenes.Fill(c.tutorial1.AddComponent<Tutorial1>(), "zombiehand1", "text1").text1;
 			c.tutorial2 = Scenes.Make("Tutorial2", null, false);
 			var tutorial2 = c.tutorial2.AddComponent<Tutorial2>();
 			tutorial2.readyGoEffect = c.readyGoEffect;

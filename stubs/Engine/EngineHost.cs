@@ -101,9 +101,10 @@ namespace UnityEngine
 			EndOfFrame();
 		}
 
-		public static void Click(GameObject target)
+		/// <summary>Clicks the object: its OnMouseDown, with mouse button 0 held unless another button clicks.</summary>
+		public static void Click(GameObject target, bool leftButton = true)
 		{
-			Input.clickHeld = true;
+			Input.clickHeld = leftButton;
 			try
 			{
 				foreach (var c in target.components.Where(IsLive).ToArray())

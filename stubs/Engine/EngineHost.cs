@@ -32,7 +32,8 @@ namespace UnityEngine
 		/// <summary>An empty scene 0, empty PlayerPrefs, the clock at zero and no service calls.</summary>
 		public static void Reset()
 		{
-			objects.Clear();
+			foreach (var g in objects.ToArray())
+				Remove(g);
 			destroyQueue.Clear();
 			coroutines.Clear();
 			pendingScene = null;

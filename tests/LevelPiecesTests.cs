@@ -246,7 +246,7 @@ namespace ZombieDriveTests
 			var fade = Scenes.Make("Fade").AddComponent<Renderer>().gameObject.AddComponent<FadeInAndOut2>();
 			var scroll = Scenes.Make("Road").AddComponent<Renderer>().gameObject.AddComponent<ScrollUV>();
 			var camera = Scenes.Make("MainCamera").AddComponent<Camera>();
-			camera.tag = "MainCamera";
+			camera.gameObject.tag = "MainCamera";
 			camera.transform.position = new Vector3(5f, 0f, -12f);
 			var drag = camera.gameObject.AddComponent<DragCamera1>();
 			EngineHost.Frames(30);

@@ -43,8 +43,6 @@ namespace UnityEngine
 			float distance = d.magnitude;
 			return distance <= maxDistanceDelta || distance == 0f ? target : current + d / distance * maxDistanceDelta;
 		}
-
-		public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
 	}
 
 	/// <summary>A rotation kept as Euler angles in degrees, applied in Unity's order: z, then x, then y.</summary>
@@ -52,7 +50,6 @@ namespace UnityEngine
 	{
 		public Vector3 eulerAngles;
 
-		public static Quaternion identity => new Quaternion();
 		public static Quaternion Euler(Vector3 euler) => new Quaternion { eulerAngles = euler };
 
 		public static Vector3 operator *(Quaternion q, Vector3 v)

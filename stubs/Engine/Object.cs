@@ -40,10 +40,11 @@ namespace UnityEngine
 		{
 			GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
 			var map = new Dictionary<Object, Object>();
-			GameObject copy = source.CopyInto(null, map);
+			source.CopyInto(null, map);
+			// References into the copied objects point at their copies, as in Unity.
 			foreach (var c in map.Values.OfType<Component>())
 				foreach (var f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-					if (f.GetValue(c) is Object o && map.TryGetValue(o, out var mapped) && f.Name != "gameObject")
+					if (f.GetValue(c) is Object o && map.TryGetValue(o, out var mapped))
 						f.SetValue(c, mapped);
 			return (T)map[original];
 		}
@@ -66,8 +67,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public Transform transform { get; }
 		public GameObject gameObject => this;
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name, params Type[] components)
 		{
@@ -94,7 +93,6 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 		public T GetComponent<T>() => components.Where(c => c).OfType<T>().FirstOrDefault();
-		public Component GetComponent(Type type) => components.FirstOrDefault(c => c && type.IsInstanceOfType(c));
 
 		/// <summary>Calls the method of that name on each component, the value converted to its parameter's type.</summary>
 		public void SendMessage(string methodName, object value)
@@ -111,7 +109,7 @@ namespace UnityEngine
 		public static GameObject FindGameObjectWithTag(string tag) => EngineHost.objects.FirstOrDefault(g => g && g.tag == tag && g.activeInHierarchy);
 
 		/// <summary>Copies this object, its components and children; map records each original's copy.</summary>
-		internal GameObject CopyInto(Transform parent, Dictionary<Object, Object> map)
+		internal void CopyInto(Transform parent, Dictionary<Object, Object> map)
 		{
 			var copy = new GameObject(name) { tag = tag, activeSelfValue = activeSelfValue };
 			map[this] = copy;
@@ -129,7 +127,6 @@ namespace UnityEngine
 			}
 			foreach (var child in transform.children.Where(t => t).ToArray())
 				child.gameObject.CopyInto(copy.transform, map);
-			return copy;
 		}
 	}
 
@@ -137,7 +134,7 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
-		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
+		public string tag => gameObject.tag;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 
 		internal bool awoken, started;

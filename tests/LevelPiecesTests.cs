@@ -243,6 +243,7 @@ namespace ZombieDriveTests
 		[Fact]
 		public void FadesScrollsAndTheDraggedCamera()
 		{
+			var pulse = Scenes.Make("Pulse").AddComponent<Renderer>().gameObject.AddComponent<FadeInAndOut1>();
 			var fade = Scenes.Make("Fade").AddComponent<Renderer>().gameObject.AddComponent<FadeInAndOut2>();
 			var scroll = Scenes.Make("Road").AddComponent<Renderer>().gameObject.AddComponent<ScrollUV>();
 			var camera = Scenes.Make("MainCamera").AddComponent<Camera>();
@@ -251,6 +252,7 @@ namespace ZombieDriveTests
 			var drag = camera.gameObject.AddComponent<DragCamera1>();
 			EngineHost.Frames(30);
 			Assert.Equal(1f - 29 * 0.03f, fade.GetComponent<Renderer>().material.color.a, 3);
+			Assert.Equal(0.7f - 29 * 0.03f, pulse.GetComponent<Renderer>().material.color.a, 3);
 			Assert.Equal(Time.time * 0.5f, scroll.GetComponent<Renderer>().material.mainTextureOffset.x, 3);
 			EngineHost.SetInput(mouseDown: true, mousePosition: new Vector3(400f, 0f, 0f));
 			EngineHost.Frame();

@@ -153,9 +153,10 @@ namespace UnityEngine.SceneManagement
 	/// <summary>A load takes effect at the end of the frame; the host then builds the new scene's objects.</summary>
 	public static class SceneManager
 	{
-		internal static Scene active = new Scene(0, "Scene0");
+		internal static Scene active = SceneAt(0);
 		public static Scene GetActiveScene() => active;
-		public static void LoadScene(int sceneBuildIndex) => EngineHost.pendingScene = new Scene(sceneBuildIndex, sceneBuildIndex < EngineHost.SceneNames.Length ? EngineHost.SceneNames[sceneBuildIndex] : "Scene" + sceneBuildIndex);
+		public static void LoadScene(int sceneBuildIndex) => EngineHost.pendingScene = SceneAt(sceneBuildIndex);
+		internal static Scene SceneAt(int index) => new Scene(index, index < EngineHost.SceneNames.Length ? EngineHost.SceneNames[index] : "Scene" + index);
 		public static void LoadScene(string sceneName) => EngineHost.pendingScene = new Scene(Array.IndexOf(EngineHost.SceneNames, sceneName), sceneName);
 	}
 }

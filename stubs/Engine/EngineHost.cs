@@ -42,7 +42,8 @@ namespace UnityEngine
 			Time.Reset();
 			Random.random = new System.Random(1);
 			Input.EndFrame();
-			SceneManager.active = new Scene(0, SceneNames.Length > 0 ? SceneNames[0] : "Scene0");
+			SceneManager.active = SceneManager.SceneAt(0);
+			Application.targetFrameRate = -1;
 			ClipsPlayed.Clear();
 			OpenedUrls.Clear();
 			QualityLevel = 0;

@@ -134,9 +134,17 @@ namespace ZombieDriveExample
 			c.maincamera = level.camera;
 			c.gameovermarker1 = Scenes.Make("GameOverMarker");
 			c.gameovermarker1.transform.position = new Vector3(0f, 0f, 250f);
-			c.spawnObstacles = new[] { new Types.Spawn { spawnObject = Scenes.Prefab("Zombie", "Zombie", typeof(ZombieAI3), typeof(RemoveZombies1)).transform, spawnChance = 1, spawnGap = 1f } };
-			c.spawnPickups = new[] { Scenes.Prefab("TurretPickup", "Pickup", typeof(TurretPickup1), typeof(Collider)).transform };
-			c.spawnPickupRate = 1;
+			c.spawnObstacles = new[] {
+				new Types.Spawn { spawnObject = Touchable("Zombie", "Zombie", "ChangeScore", 100f, null, typeof(ZombieAI3), typeof(RemoveZombies1)), spawnChance = 4, spawnGap = 1f },
+				new Types.Spawn { spawnObject = Touchable("Barrel", "Barrel", "ChangeHealth", -5f, typeof(BarrelCount1)), spawnChance = 1, spawnGap = 1f },
+				new Types.Spawn { spawnObject = Touchable("Rock", "Rock", "ChangeHealth", -10f, typeof(RockCount1)), spawnChance = 1, spawnGap = 1f },
+				new Types.Spawn { spawnObject = Touchable("Barrier", "Barrier", "ChangeHealth", -5f, typeof(BarrierCount1)), spawnChance = 1, spawnGap = 2f } };
+			c.spawnPickups = new[] { Scenes.Prefab("TurretPickup", "Pickup", typeof(TurretPickup1), typeof(Collider)).transform,
+				Touchable("FuelCan", "Pickup", "ChangeFuel", 100f, null), Touchable("HealthPack", "Pickup", "ChangeHealth", 50f, null) };
+			c.spawnPickupRate = 3;
+			c.score1star = 1500;
+			c.score2star = 3000;
+			c.score3star = 4500;
 			c.turrettimer1 = 5;
 			c.readyGoEffect = Scenes.Prefab("ReadyGo", "Untagged").transform;
 			c.vehicleexplosioneffect1 = Scenes.Prefab("Explosion", "Untagged").transform;
@@ -192,6 +200,17 @@ namespace ZombieDriveExample
 			Scenes.Fill(level.next);
 			Scenes.Fill(c, "vehicle1");
 			return level;
+		}
+
+		/// <summary>A prefab that the car touches, sending function with parameter to the controller; a wreck counter makes its touch effect.</summary>
+		static Transform Touchable(string name, string tag, string function, float parameter, Type wreck, params Type[] components)
+		{
+			var touchable = Scenes.Prefab(name, tag, components.Append(typeof(ZDGTouchable)).Append(typeof(Collider)).ToArray()).GetComponent<ZDGTouchable>();
+			touchable.touchFunction = function;
+			touchable.functionParameter = parameter;
+			if (wreck != null)
+				touchable.touchEffect = Scenes.Prefab(name + "Wreck", "Untagged", wreck).transform;
+			return touchable.transform;
 		}
 
 		/// <summary>The physics' part: each trigger that the car reaches touches it, once.</summary>

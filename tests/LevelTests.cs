@@ -74,15 +74,17 @@ namespace ZombieDriveTests
 		{
 			PlayerPrefs.SetInt("TutorialDisplay", 1);
 			var level = Level.Build(1);
-			var never = Scenes.Prefab("Rock", "Rock").transform;
+			var never = Scenes.Prefab("Tree", "Tree").transform;
 			level.controller.spawnObstacles = level.controller.spawnObstacles.Append(new Types.Spawn { spawnObject = never, spawnChance = 0 }).ToArray();
 			level.controller.spawnPickupRate = 2;
 			EngineHost.Frames(400);
 			var spawned = Object.FindSceneObjectsOfType(typeof(Transform)).Cast<Transform>().Select(t => t.gameObject.name).ToList();
-			Assert.DoesNotContain("Rock", spawned);
-			int zombies = spawned.Count(n => n == "Zombie"), pickups = spawned.Count(n => n == "TurretPickup");
-			Assert.True(pickups > 0);
-			Assert.InRange(zombies, 2 * pickups, 2 * pickups + 2);
+			Assert.DoesNotContain("Tree", spawned);
+			var pickups = spawned.Where(n => n == "TurretPickup" || n == "FuelCan" || n == "HealthPack").ToList();
+			int zombies = spawned.Count(n => n == "Zombie"), obstacles = spawned.Count(n => n == "Barrel" || n == "Rock" || n == "Barrier");
+			Assert.Equal(new[] { "TurretPickup", "FuelCan", "HealthPack", "TurretPickup" }, pickups.Take(4));
+			Assert.InRange(zombies + obstacles, 2 * pickups.Count, 2 * pickups.Count + 2);
+			Assert.True(zombies > obstacles);
 			var last = Object.FindSceneObjectsOfType(typeof(TurretPickup1)).Cast<TurretPickup1>().Last().transform.position;
 			Assert.InRange(last.x, -2f, 2f);
 			Assert.True(last.z > level.car.transform.position.z);
@@ -165,7 +167,7 @@ namespace ZombieDriveTests
 			PlayerPrefs.SetInt("TotalZombieBrainsEarned", 40);
 			var level = Play();
 			var c = level.controller;
-			c.ChangeScore(2100);
+			c.ChangeScore(3100);
 			c.ChangeFuel(100f);
 			c.ChangeHealth(50f);
 			level.car.transform.position = new Vector3(0f, 0f, 251f);
@@ -177,22 +179,55 @@ namespace ZombieDriveTests
 			Assert.False(c.gameOverCanvas.gameObject.activeSelf);
 			EngineHost.Frames(5);
 			Assert.True(c.gameOverCanvas.gameObject.activeSelf);
-			Assert.Equal(2100, PlayerPrefs.GetInt("Score"));
-			Assert.Equal(2100, PlayerPrefs.GetInt("Level1HighScore"));
-			Assert.Equal("2100", Find(c, "Base/TextHighScore").text);
+			Assert.Equal(3100, PlayerPrefs.GetInt("Score"));
+			Assert.Equal(3100, PlayerPrefs.GetInt("Level1HighScore"));
+			Assert.Equal("3100", Find(c, "Base/TextHighScore").text);
 			Assert.Equal("Stars Earned 2", Find(c, "Base/AmountOfStarsEarned1").text);
 			Assert.Equal(2, PlayerPrefs.GetInt("Level1StarsEarned"));
-			Assert.Equal(40 + 21, PlayerPrefs.GetInt("TotalZombieBrainsEarned"));
-			Assert.Equal(21, PlayerPrefs.GetInt("TotalZombiesDestroyed"));
+			Assert.Equal(40 + 31, PlayerPrefs.GetInt("TotalZombieBrainsEarned"));
+			Assert.Equal(31, PlayerPrefs.GetInt("TotalZombiesDestroyed"));
 			Assert.Equal(1, PlayerPrefs.GetInt("FuelCansCollected"));
 			Assert.Equal(1, PlayerPrefs.GetInt("HealthPacksCollected"));
 			Assert.True(PlayerPrefs.GetFloat("DistanceTravelled") > 0f);
 			Assert.Contains(c.soundGameOver, EngineHost.ClipsPlayed);
 			Assert.True(c.menumusic1.activeSelf);
-			Assert.Contains("ReportScore HIGH_SCORE_LEADERBOARD_ID 2100", Social.Calls);
+			Assert.Contains("ReportScore HIGH_SCORE_LEADERBOARD_ID 3100", Social.Calls);
 			Assert.Equal(1, PlayerPrefs.GetInt("PopupLevelUnlocked"));
 			Assert.Equal(1, PlayerPrefs.GetInt("Level2"));
 			Assert.Equal(1, PlayerPrefs.GetInt("PopUpOn"));
+		}
+
+		[Fact]
+		public void RunningOverZombiesObstaclesAndPickupsScoresDamagesAndRefills()
+		{
+			var level = Play();
+			var c = level.controller;
+			void Meet(Transform prefab)
+			{
+				var thing = Object.Instantiate(prefab);
+				thing.position = level.car.transform.position + Vector3.forward * 0.6f;
+				for (int i = 0; i < 10 && thing; i++)
+				{
+					level.Collide();
+					EngineHost.Frame();
+				}
+				Assert.False(thing);
+			}
+			Meet(c.spawnObstacles[0].spawnObject);
+			Assert.Equal(100, c.score);
+			Assert.Equal(1, PlayerPrefs.GetInt("ZombieBrainsEarned"));
+			Meet(c.spawnObstacles[1].spawnObject);
+			Assert.Equal(95f, level.car.health);
+			Assert.Equal(1, PlayerPrefs.GetInt("BarrelsDestroyed"));
+			level.car.fuel = 50f;
+			Meet(c.spawnPickups[1]);
+			Meet(c.spawnPickups[2]);
+			Assert.True(level.car.fuel > 99f);
+			Assert.Equal(100f, level.car.health);
+			level.car.transform.position = new Vector3(0f, 0f, 251f);
+			EngineHost.Frames(610);
+			Assert.Equal(1, PlayerPrefs.GetInt("FuelCansCollected"));
+			Assert.Equal(1, PlayerPrefs.GetInt("HealthPacksCollected"));
 		}
 
 		/// <summary>Runs level 1 to its escape ending with the given score.</summary>
@@ -208,17 +243,17 @@ namespace ZombieDriveTests
 		[Fact]
 		public void StarsFollowTheThresholdsAndAreOnlyRaised()
 		{
-			Assert.Equal("Stars Earned 0", Find(Escape(1000), "Base/AmountOfStarsEarned1").text);
+			Assert.Equal("Stars Earned 0", Find(Escape(1500), "Base/AmountOfStarsEarned1").text);
 			Scenes.Reset();
-			Assert.Equal("Stars Earned 2", Find(Escape(2000), "Base/AmountOfStarsEarned1").text);
+			Assert.Equal("Stars Earned 2", Find(Escape(3000), "Base/AmountOfStarsEarned1").text);
 			Scenes.Reset();
-			Assert.Equal("Stars Earned 3", Find(Escape(3000), "Base/AmountOfStarsEarned1").text);
+			Assert.Equal("Stars Earned 3", Find(Escape(4500), "Base/AmountOfStarsEarned1").text);
 			Assert.Equal(3, PlayerPrefs.GetInt("Level1StarsEarned"));
-			Assert.Equal(3000, PlayerPrefs.GetInt("Level1HighScore"));
-			Escape(1500);
+			Assert.Equal(4500, PlayerPrefs.GetInt("Level1HighScore"));
+			Escape(2000);
 			Assert.Equal(1, PlayerPrefs.GetInt("AmountOfStars"));
 			Assert.Equal(3, PlayerPrefs.GetInt("Level1StarsEarned"));
-			Assert.Equal(3000, PlayerPrefs.GetInt("Level1HighScore"));
+			Assert.Equal(4500, PlayerPrefs.GetInt("Level1HighScore"));
 		}
 
 		[Fact]
@@ -250,7 +285,10 @@ namespace ZombieDriveTests
 			Assert.Equal(500, c.score);
 			Assert.NotNull(level.camera.GetComponent<iTween>());
 			Assert.NotNull(GameObject.Find("Explosion"));
-			EngineHost.Frames(600);
+			EngineHost.Frames(10);
+			Vector3 stopped = level.car.transform.position;
+			EngineHost.Frames(590);
+			Assert.Equal(stopped, level.car.transform.position);
 			Assert.True(c.gameOverCanvas.gameObject.activeSelf);
 			Assert.Null(level.camera.GetComponent<iTween>());
 			Assert.Equal(500, PlayerPrefs.GetInt("Score"));
@@ -261,7 +299,7 @@ namespace ZombieDriveTests
 		{
 			var level = Play();
 			level.car.health = 1f;
-			level.controller.ChangeScore(1200);
+			level.controller.ChangeScore(1600);
 			level.car.transform.position = new Vector3(3f, 0f, level.car.transform.position.z);
 			EngineHost.Frame();
 			Assert.False(level.car);
@@ -271,7 +309,7 @@ namespace ZombieDriveTests
 			Assert.False(level.controller.gameOverCanvas.gameObject.activeSelf);
 			EngineHost.Frames(20);
 			Assert.True(level.controller.gameOverCanvas.gameObject.activeSelf);
-			Assert.Equal(1200, PlayerPrefs.GetInt("Score"));
+			Assert.Equal(1600, PlayerPrefs.GetInt("Score"));
 			Assert.Equal(1, PlayerPrefs.GetInt("Level1StarsEarned"));
 		}
 	}

@@ -4,7 +4,8 @@ namespace ZombieDriveGame
 {
 	/// <summary>
 	/// The car that ZDGGameController drives. The controller moves it forward, turns it, and reads
-	/// and writes its speed, health and fuel; the car itself drifts sideways along its heading.
+	/// and writes its speed, health and fuel; the car itself moves sideways along its heading as it
+	/// is driven forward.
 	/// </summary>
 	public class ZDGPlayer : MonoBehaviour
 	{
@@ -18,10 +19,17 @@ namespace ZombieDriveGame
 		internal float healthMax;
 		public float fuel = 100f;
 		internal float fuelMax;
+		float lastZ;
+		void Start()
+		{
+			lastZ = transform.position.z;
+		}
 		void Update()
 		{
-			// A heading of turnRange degrees moves the car sideways by the sine of that angle.
-			transform.Translate(Vector3.right * Mathf.Sin(transform.eulerAngles.y * Mathf.Deg2Rad) * speed * Time.deltaTime, Space.World);
+			// As the controller drives the car forward, its heading carries it sideways by the
+			// tangent of that angle times the distance driven; a car that is not driven stands still.
+			transform.Translate(Vector3.right * Mathf.Tan(transform.eulerAngles.y * Mathf.Deg2Rad) * (transform.position.z - lastZ), Space.World);
+			lastZ = transform.position.z;
 		}
 		/// <summary>
 		/// Takes the car out of the scene; the controller runs the ending.

@@ -41,6 +41,11 @@ namespace ZombieDriveTests
 			EngineHost.Frames(5 * 60 + 2);
 			Assert.False(level.controller.turret1.activeSelf);
 			Assert.Equal(0, PlayerPrefs.GetInt("TurretActive"));
+			EngineHost.Touch(Object.Instantiate(level.controller.spawnPickups[0]).gameObject, level.car.gameObject);
+			EngineHost.Frames(5 * 60 - 2);
+			Assert.True(level.controller.turret1.activeSelf);
+			EngineHost.Frames(4);
+			Assert.False(level.controller.turret1.activeSelf);
 		}
 
 		[Fact]
@@ -146,6 +151,10 @@ namespace ZombieDriveTests
 			Assert.Equal(0.4f, Time.timeScale);
 			EngineHost.Frames(12);
 			Assert.Equal(1f, Time.timeScale);
+			EngineHost.Touch(slowMo.gameObject, Player());
+			Time.timeScale = 0f;
+			EngineHost.Frames(125);
+			Assert.Equal(0f, Time.timeScale);
 		}
 
 		[Fact]

@@ -126,11 +126,19 @@ namespace ZombieDriveTests
 			Assert.True(popup.newlevelunlocked1.activeSelf);
 			Assert.Equal(2, PlayerPrefs.GetInt("PopUpOn"));
 			EngineHost.Frame();
-			Assert.False(GameObject.Find("AmountOfStars").GetComponent<AmountOfStars1>().level4unlocked.activeSelf);
-			EngineHost.Click(popup.newlevelunlocked1);
+			var stars = GameObject.Find("AmountOfStars").GetComponent<AmountOfStars1>();
+			Assert.False(stars.level4unlocked.activeSelf);
+			EngineHost.Frames(725);
 			Assert.False(popup.newlevelunlocked1.activeSelf);
 			Assert.True(popup.menu1.activeSelf);
 			Assert.True(popup.canvasmenu1.activeSelf);
+			PlayerPrefs.SetInt("TotalZombieBrainsEarned", 1000);
+			EngineHost.Click(stars.level5unlocked);
+			popup.displayunlocknowpopup();
+			EngineHost.Frames(5);
+			Assert.True(popup.newlevelunlocked1.activeSelf);
+			EngineHost.Click(popup.newlevelunlocked1);
+			Assert.False(popup.newlevelunlocked1.activeSelf);
 		}
 
 		[Fact]

@@ -59,6 +59,12 @@ namespace ZombieDriveTests
 		[Fact]
 		public void TheShopGoesBackToTheSceneItWasOpenedFrom()
 		{
+			SceneManager.LoadScene(17);
+			EngineHost.Frame();
+			var close = Scenes.Make("Close").AddComponent<CloseBuyBrainsButton1>();
+			EngineHost.Frames(20);
+			Assert.Equal(17, Scene);
+			Assert.True(close);
 			SceneManager.LoadScene(15);
 			EngineHost.Frame();
 			Scenes.Script<BuyBrainsButton1>("BuyBrains");

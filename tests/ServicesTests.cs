@@ -36,22 +36,23 @@ namespace ZombieDriveTests
 		}
 
 		[Fact]
-		public void GooglePlaySignsInAtStartAndTheButtonSignsOutOrIn()
+		public void GooglePlayStoresTheSignInResultAndTheButtonSignsOutOrIn()
 		{
 			Scenes.Make("GooglePlay").AddComponent<GooglePlay1>();
 			EngineHost.Frame();
 			Assert.Equal(new[] { "PlayGamesPlatform.Activate", "Authenticate Failed", "Billing.SetPublicKey" }, Social.Calls);
-			Assert.Equal(1, PlayerPrefs.GetInt("GooglePlay"));
-			var button = Scenes.Script<GooglePlayButton1>("GooglePlayButton", "signouttext1");
+			Assert.Equal(0, PlayerPrefs.GetInt("GooglePlay"));
+			var button = Scenes.Script<GooglePlayButton1>("GooglePlayButton", "signintext1");
+			button.signinorout();
+			Assert.Equal(2, Social.Calls.Count(call => call == "Authenticate Failed"));
+			Assert.Equal(0, PlayerPrefs.GetInt("GooglePlay"));
+			Assert.True(button.signintext1.activeSelf);
+			Assert.False(button.signouttext1.activeSelf);
+			PlayerPrefs.SetInt("GooglePlay", 1);
 			button.signinorout();
 			Assert.Equal(0, PlayerPrefs.GetInt("GooglePlay"));
 			Assert.Contains("PlayGamesPlatform.SignOut", Social.Calls);
-			Assert.True(button.signintext1.activeSelf);
 			Assert.True(button.googleplaypopup1.activeSelf);
-			button.signinorout();
-			Assert.Equal(1, PlayerPrefs.GetInt("GooglePlay"));
-			Assert.True(button.signouttext1.activeSelf);
-			Assert.False(button.signintext1.activeSelf);
 			var leaderboard = Scenes.Make("Leaderboard").AddComponent<Leaderboard1>();
 			EngineHost.Click(leaderboard.gameObject);
 			Assert.Equal("ShowLeaderboardUI", Social.Calls.Last());

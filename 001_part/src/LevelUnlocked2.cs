@@ -35,6 +35,7 @@ public GameObject levellockedpopup1;
 	canvasmenu1.SetActive(true);
 	
 	PlayerPrefs.SetInt("PopUpOn", 2);
+	closetimer1 = 0;
 
 	
 	}
@@ -50,7 +51,7 @@ public GameObject levellockedpopup1;
   
   canvasmenu1.SetActive(true);
   PlayerPrefs.SetInt("PopUpOn", 2);
-  
+  closetimer1 = 0;
   
   
   }

@@ -18,8 +18,9 @@ public class GooglePlay1 : MonoBehaviour {
         PlayGamesPlatform.Activate();
         Social.localUser.Authenticate((bool success) =>
         {
-                // Sets the flag GooglePlayButton1 reads, only once this callback runs.
-                PlayerPrefs.SetInt("GooglePlay", 1);
+                // Sets the flag GooglePlayButton1 reads, only once this callback runs: 1 when
+                // signed in, 0 when sign-in failed.
+                PlayerPrefs.SetInt("GooglePlay", success ? 1 : 0);
         });
 
 

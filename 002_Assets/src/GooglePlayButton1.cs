@@ -28,9 +28,12 @@ public class GooglePlayButton1 : MonoBehaviour {
         else if (PlayerPrefs.GetInt("GooglePlay") == 0)
         {
             PlayGamesPlatform.Activate();
-            // Texts and flag change only once the authentication callback runs.
+            // Texts and flag change only once the authentication callback runs, and only when
+            // sign-in succeeded.
             Social.localUser.Authenticate((bool success) =>
             {
+                if (!success)
+                    return;
                 signintext1.SetActive(false);
                 signouttext1.SetActive(true);
                 PlayerPrefs.SetInt("GooglePlay", 1);

@@ -44,10 +44,12 @@ public class SlowMoTrigger1 : MonoBehaviour {
 	
 	IEnumerator removeaftertime(){
 		// Waits in real time because scaled time is slowed: 2 seconds at 0.4 would otherwise take
-		// 5 real seconds.
+		// 5 real seconds. Full speed returns only while the slow motion is still in force, so a
+		// pause (time scale 0) meanwhile stays paused.
 		yield return new WaitForSecondsRealtime(slowMotionTime);
 		slowmoactive = false;
-		Time.timeScale = 1.0f;
+		if (Time.timeScale == slowMotionAmount)
+			Time.timeScale = 1.0f;
 		
 	}
 }

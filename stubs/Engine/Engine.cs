@@ -157,7 +157,15 @@ namespace UnityEngine.SceneManagement
 		public static Scene GetActiveScene() => active;
 		public static void LoadScene(int sceneBuildIndex) => EngineHost.pendingScene = SceneAt(sceneBuildIndex);
 		internal static Scene SceneAt(int index) => new Scene(index, index < EngineHost.SceneNames.Length ? EngineHost.SceneNames[index] : "Scene" + index);
-		public static void LoadScene(string sceneName) => EngineHost.pendingScene = new Scene(Array.IndexOf(EngineHost.SceneNames, sceneName), sceneName);
+		/// <summary>A name that is not a build scene logs an error and leaves the current scene running.</summary>
+		public static void LoadScene(string sceneName)
+		{
+			int index = Array.IndexOf(EngineHost.SceneNames, sceneName);
+			if (index < 0)
+				Debug.LogError($"Scene '{sceneName}' is not in the build scenes and cannot be loaded");
+			else
+				EngineHost.pendingScene = new Scene(index, sceneName);
+		}
 	}
 }
 

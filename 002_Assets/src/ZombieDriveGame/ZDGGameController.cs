@@ -377,7 +377,8 @@ namespace ZombieDriveGame
 				tutorial2.SetActive(true);
 				PlayerPrefs.SetInt("TutorialDisplay", 1);
 			}
-			// TurretActive is set elsewhere. Size-1 vehicles need the turret raised to y 1.2.
+			// TurretActive is set elsewhere. Size-1 vehicles need the turret raised to y 1.2. The
+			// value 2 marks the turret shown with its timer running, so one pickup starts one timer.
 			if (PlayerPrefs.GetInt("TurretActive") == 1)
 			{
 				turret1.SetActive(true);
@@ -386,6 +387,7 @@ namespace ZombieDriveGame
 					turret1.transform.position = new Vector3(turret1.transform.position.x, 1.2f, turret1.transform.position.z);
 				}
 				StartCoroutine(removeaftertime());
+				PlayerPrefs.SetInt("TurretActive", 2);
 			}
 			bonus10Timer--;
 			if (bonus10Timer < 1) {

@@ -164,7 +164,7 @@ namespace UnityEngine.SceneManagement
 			if (index < 0)
 				Debug.LogError($"Scene '{sceneName}' is not in the build scenes and cannot be loaded");
 			else
-				EngineHost.pendingScene = new Scene(index, sceneName);
+				EngineHost.pendingScene = SceneAt(index);
 		}
 	}
 }

@@ -74,7 +74,7 @@ namespace ZombieDriveTests
 			Assert.Equal(1, PlayerPrefs.GetInt("TargetedObject"));
 			EngineHost.Touch(bullet.gameObject, zombie);
 			EngineHost.Frame();
-			Assert.Null(zombie.GetComponent<Collider>());
+			Assert.False(zombie);
 			Assert.Equal(0, PlayerPrefs.GetInt("TargetedObject"));
 			EngineHost.Touch(trigger.gameObject, Scenes.Make("Scenery"));
 			Assert.False(trigger.turretbullet1.activeSelf);

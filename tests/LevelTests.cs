@@ -103,11 +103,11 @@ namespace ZombieDriveTests
 			for (int i = 3; i < 10; i++)
 				c.ChangeScore(0);
 			Assert.True(c.bonus10.activeSelf);
-			Assert.Equal(15, c.zombiebrainsearned1);
+			Assert.Equal(15, PlayerPrefs.GetInt("ZombieBrainsEarned"));
 			for (int i = 10; i < 20; i++)
 				c.ChangeScore(0);
 			Assert.True(c.bonus50.activeSelf);
-			Assert.Equal(65, c.zombiebrainsearned1);
+			Assert.Equal(65, PlayerPrefs.GetInt("ZombieBrainsEarned"));
 			level.car.speed = 7.95f;
 			c.ChangeScore(500);
 			Assert.Equal(2, PlayerPrefs.GetInt("VehicleSound"));

@@ -17,6 +17,14 @@ namespace ZombieDriveTests
 		{
 			PlayerPrefs.SetInt("AdsCount", 3);
 			PlayerPrefs.SetInt("Sound", 1);
+			Advertisement.Offline = true;
+			var offline = Scenes.Make("Ads").AddComponent<UnityAds1>();
+			EngineHost.Frame();
+			Assert.Equal(0f, AudioListener.volume);
+			Assert.Equal(3, PlayerPrefs.GetInt("AdsCount"));
+			UnityEngine.Object.Destroy(offline.gameObject);
+			Advertisement.Offline = false;
+			AudioListener.volume = 1f;
 			Scenes.Make("Ads").AddComponent<UnityAds1>();
 			EngineHost.Frame();
 			Assert.True(Advertisement.isInitialized);
@@ -95,9 +103,12 @@ namespace ZombieDriveTests
 			share.shareText();
 			Assert.DoesNotContain(AndroidJavaObject.Calls, c => c.Contains("EXTRA_STREAM"));
 			Assert.EndsWith("startActivity(android.content.Intent)", AndroidJavaObject.Calls.Last());
+			EngineHost.ScreenColor = Color.red;
 			Scenes.Make("ShareImage").AddComponent<MakeShareImage1>();
-			EngineHost.Frame();
+			EngineHost.Frames(2);
 			Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(image).Take(4));
+			var pixel = BigGustave.Png.Open(File.ReadAllBytes(image)).GetPixel(799, 599);
+			Assert.Equal((255, 0, 0), (pixel.R, pixel.G, pixel.B));
 			AndroidJavaObject.Calls.Clear();
 			share.shareText();
 			Assert.Contains(AndroidJavaObject.Calls, c => c.Contains("putExtra(EXTRA_STREAM, fromFile)"));

@@ -15,6 +15,16 @@ public IEnumerator Start ()
 		 Advertisement.Initialize (gameId, true);
 		 Input.multiTouchEnabled = false;
 		 
+         // Applies the stored sound setting, with 0 meaning on, before waiting for ads, which may
+         // never become ready offline.
+         if (PlayerPrefs.GetInt("Sound") == 0)           
+	{               
+	AudioListener.volume= 1;   
+	}          
+	else if (PlayerPrefs.GetInt("Sound") == 1)          
+	{              
+	AudioListener.volume= 0;             
+	}
 		// Polls every half second until ads are initialized and ready, so nothing below runs
 		// before then.
 		while (!Advertisement.isInitialized || !Advertisement.IsReady())
@@ -36,15 +46,6 @@ public IEnumerator Start ()
                 PlayerPrefs.SetInt("AdsCount", adscount);
                 }
                 
-         // Applies the stored sound setting, with 0 meaning on.
-         if (PlayerPrefs.GetInt("Sound") == 0)           
-	{               
-	AudioListener.volume= 1;   
-	}          
-	else if (PlayerPrefs.GetInt("Sound") == 1)          
-	{              
-	AudioListener.volume= 0;             
-	}
    
 	
 	}

@@ -21,7 +21,7 @@ public class TurretBullet1 : MonoBehaviour {
 		
 		if(objecthit.gameObject.tag == "Zombie"){
 			
-			Object.DestroyObject(objecthit);
+			Object.DestroyObject(objecthit.gameObject);
 			// Clears the targeting flag that TurretTrigger1 sets when it aims.
 			PlayerPrefs.SetInt("TargetedObject", 0);
 		}	

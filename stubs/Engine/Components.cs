@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's components and assets that the scripts use: Camera, Collider,
 // Renderer, Animator, Animation, ParticleSystem, audio, TextMesh, Sprite, Texture2D, and the UI's
 // Text and Image. They keep what was asked of them and draw or play nothing.
+using System;
 using System.IO;
 using System.Linq;
 using BigGustave;
@@ -76,10 +77,12 @@ namespace UnityEngine
 
 	public enum TextureFormat { RGB24 }
 
-	/// <summary>A blank texture; EncodeToPNG hands its pixels to the BigGustave PNG package.</summary>
+	/// <summary>A blank texture until it reads the screen; EncodeToPNG hands its pixels to the BigGustave PNG package.</summary>
 	public class Texture2D : Object
 	{
 		private readonly int width, height;
+		private Rect read;
+		private Color readColor;
 
 		public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain)
 		{
@@ -89,10 +92,21 @@ namespace UnityEngine
 
 		public void Apply() { }
 
+		/// <summary>The screen shows EngineHost.ScreenColor everywhere, so the source area is filled with it at the destination.</summary>
+		public void ReadPixels(Rect source, int destX, int destY)
+		{
+			read = new Rect(destX, destY, source.width, source.height);
+			readColor = EngineHost.ScreenColor;
+		}
+
 		public byte[] EncodeToPNG()
 		{
 			using var stream = new MemoryStream();
-			PngBuilder.Create(width, height, false).Save(stream);
+			var png = PngBuilder.Create(width, height, false);
+			for (int x = (int)read.x; x < Math.Min(width, read.x + read.width); x++)
+				for (int y = (int)read.y; y < Math.Min(height, read.y + read.height); y++)
+					png.SetPixel((byte)(readColor.r * 255), (byte)(readColor.g * 255), (byte)(readColor.b * 255), x, y);
+			png.Save(stream);
 			return stream.ToArray();
 		}
 	}

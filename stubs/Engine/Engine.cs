@@ -111,6 +111,9 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) => this.seconds = seconds;
 	}
 
+	/// <summary>The stand-in draws nothing, so the routine resumes after the coroutines of the next frame.</summary>
+	public class WaitForEndOfFrame { }
+
 	public class WaitForSecondsRealtime
 	{
 		internal readonly float seconds;

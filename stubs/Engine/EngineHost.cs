@@ -28,6 +28,8 @@ namespace UnityEngine
 		public static int QualityLevel;
 		/// <summary>What EventSystem.IsPointerOverGameObject answers.</summary>
 		public static bool PointerOverUI;
+		/// <summary>What the screen shows, one colour all over, for Texture2D.ReadPixels.</summary>
+		public static Color ScreenColor;
 
 		/// <summary>An empty scene 0, empty PlayerPrefs, the clock at zero and no service calls.</summary>
 		public static void Reset()
@@ -48,6 +50,7 @@ namespace UnityEngine
 			OpenedUrls.Clear();
 			QualityLevel = 0;
 			PointerOverUI = false;
+			ScreenColor = default;
 			AudioListener.volume = 1f;
 			Advertisement.Reset();
 			Social.Reset();

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's math types: Vector2, Vector3, Quaternion, Color, Mathf, Random.
+// Stand-in for the Unity engine's math types: Vector2, Vector3, Quaternion, Color, Rect, Mathf, Random.
 using System;
 
 namespace UnityEngine
@@ -77,6 +77,19 @@ namespace UnityEngine
 		}
 
 		public static Color red => new Color(1f, 0f, 0f);
+	}
+
+	public struct Rect
+	{
+		public float x, y, width, height;
+
+		public Rect(float x, float y, float width, float height)
+		{
+			this.x = x;
+			this.y = y;
+			this.width = width;
+			this.height = height;
+		}
 	}
 
 	public static class Mathf

@@ -739,7 +739,6 @@ namespace ZombieDriveGame
 			// Integer division means each 100 points earns one brain, and smaller amounts earn
 			// none. For example, 250 gives 2.
 			zombiebrainsearned1 = zombiebrainsearned1 += changeValue / 100;
-			PlayerPrefs.SetInt("ZombieBrainsEarned", zombiebrainsearned1);
 			if (increaseCount >= levelUpEveryScore) {
 				increaseCount -= levelUpEveryScore;
 				LevelUp();
@@ -758,6 +757,7 @@ namespace ZombieDriveGame
 				zombiebrainsearned1 = zombiebrainsearned1 += 50;
 				bonuscounter1 = 0;
 			}
+			PlayerPrefs.SetInt("ZombieBrainsEarned", zombiebrainsearned1);
 			Debug.Log(zombiebrainsearned1);
 		}
 		private void LevelUp()

@@ -227,25 +227,25 @@ namespace ZombieDriveGame
 			// This runs after the per-level reads, so the scene-named key decides the high score
 			// that GameOver compares against.
 			highScore = PlayerPrefs.GetInt(SceneManager.GetActiveScene().name + "HighScore", 0);
-			int num = 0;
-			int num2 = 0;
+			int poolSize = 0;
+			int poolIndex = 0;
 			index = 0;
 			// Builds a weighted pool in which each entry appears spawnChance times. For example,
 			// chances 3 and 1 give four slots, so the first entry is picked 75% of the time. The
 			// list is empty, and spawning cannot pick anything, unless at least one chance is
 			// positive.
 			while (index < spawnObstacles.Length) {
-				num += spawnObstacles[index].spawnChance;
+				poolSize += spawnObstacles[index].spawnChance;
 				index++;
 			}
-			spawnObstaclesList = new Types.Spawn[num];
+			spawnObstaclesList = new Types.Spawn[poolSize];
 			index = 0;
 			while (index < spawnObstacles.Length) {
-				int num3 = 0;
-				while (num3 < spawnObstacles[index].spawnChance) {
-					spawnObstaclesList[num2] = spawnObstacles[index];
-					num3++;
-					num2++;
+				int copyCount = 0;
+				while (copyCount < spawnObstacles[index].spawnChance) {
+					spawnObstaclesList[poolIndex] = spawnObstacles[index];
+					copyCount++;
+					poolIndex++;
 				}
 				index++;
 			}
@@ -554,19 +554,19 @@ namespace ZombieDriveGame
 						// of 50, the player sees 50 obstacles and then 1 pickup. Pickups cycle
 						// through spawnPickups in order.
 						if (spawnPickupRateCount > 0) {
-							int num = Mathf.FloorToInt((float)Random.Range(0, spawnObstaclesList.Length));
-							Transform transform = (Transform)Instantiate(spawnObstaclesList[num].spawnObject);
+							int obstacleIndex = Mathf.FloorToInt(Random.Range(0, spawnObstaclesList.Length));
+							Transform newObstacle = Instantiate(spawnObstaclesList[obstacleIndex].spawnObject);
 							// New items appear groundRepeatDistance ahead of the player, at a
 							// random x between the street edges.
-							transform.position = new Vector3(Random.Range(-streetEdge, streetEdge), 0f, playerObject.transform.position.z + groundRepeatDistance);
+							newObstacle.position = new Vector3(Random.Range(-streetEdge, streetEdge), 0f, playerObject.transform.position.z + groundRepeatDistance);
 							spawnPickupRateCount--;
 							// Each obstacle adds its own extra gap, so larger ones get more room
 							// after them.
-							spawnGapCount += spawnObstaclesList[num].spawnGap;
+							spawnGapCount += spawnObstaclesList[obstacleIndex].spawnGap;
 						}
 						else {
-							Transform transform2 = (Transform)Instantiate(spawnPickups[spawnPickupIndex]);
-							transform2.position = new Vector3(Random.Range(-streetEdge, streetEdge), 0f, playerObject.transform.position.z + groundRepeatDistance);
+							Transform newPickup = Instantiate(spawnPickups[spawnPickupIndex]);
+							newPickup.position = new Vector3(Random.Range(-streetEdge, streetEdge), 0f, playerObject.transform.position.z + groundRepeatDistance);
 							spawnPickupIndex++;
 							if (spawnPickupIndex > spawnPickups.Length - 1)
 								spawnPickupIndex = 0;
@@ -738,7 +738,7 @@ namespace ZombieDriveGame
 			increaseCount += changeValue;
 			// Integer division means each 100 points earns one brain, and smaller amounts earn
 			// none. For example, 250 gives 2.
-			zombiebrainsearned1 = zombiebrainsearned1 += changeValue / 100;
+			zombiebrainsearned1 += changeValue / 100;
 			if (increaseCount >= levelUpEveryScore) {
 				increaseCount -= levelUpEveryScore;
 				LevelUp();
@@ -749,12 +749,12 @@ namespace ZombieDriveGame
 			if (bonuscounter1 == 10)
 			{
 				bonus10.SetActive(true);
-				zombiebrainsearned1 = zombiebrainsearned1 += 10;
+				zombiebrainsearned1 += 10;
 			}
 			if (bonuscounter1 == 20)
 			{
 				bonus50.SetActive(true);
-				zombiebrainsearned1 = zombiebrainsearned1 += 50;
+				zombiebrainsearned1 += 50;
 				bonuscounter1 = 0;
 			}
 			PlayerPrefs.SetInt("ZombieBrainsEarned", zombiebrainsearned1);
@@ -848,7 +848,7 @@ namespace ZombieDriveGame
 							return;
 						});
 					}
-					gameOverCanvas.Find("Base/TextHighScore").GetComponent<Text>().text = string.Empty + highScore.ToString(string.Empty);
+					gameOverCanvas.Find("Base/TextHighScore").GetComponent<Text>().text = highScore.ToString();
 					// Stars need strictly more than score1star but only reach score2star or
 					// score3star, so a score exactly equal to score1star earns none.
 					if (score > score1star && score < score2star)
@@ -859,7 +859,7 @@ namespace ZombieDriveGame
 						amountofstarsearned = 3;
 					// The brain count is reread from PlayerPrefs and added to the lifetime totals.
 					zombiebrainsearned1 = PlayerPrefs.GetInt("ZombieBrainsEarned");
-					zombiebrainstext1.text = string.Empty + zombiebrainsearned1.ToString();
+					zombiebrainstext1.text = zombiebrainsearned1.ToString();
 					PlayerPrefs.SetInt("TotalZombieBrainsEarned", PlayerPrefs.GetInt("TotalZombieBrainsEarned") + zombiebrainsearned1);
 					totalzombies = PlayerPrefs.GetInt("TotalZombieBrainsEarned");
 			        PlayerPrefs.SetInt("TotalZombiesDestroyed", PlayerPrefs.GetInt("TotalZombiesDestroyed") + zombiebrainsearned1);

@@ -83,7 +83,6 @@ public class AmountOfStars1 : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		bool y = true;
 		// PlayerPrefs.GetInt returns 0 for a missing key, so a fresh save shows 0 and keeps every
 		// threshold below closed.
 		starsearnedtext.text = (PlayerPrefs.GetInt("Level1StarsEarned") + PlayerPrefs.GetInt("Level2StarsEarned") + PlayerPrefs.GetInt("Level3StarsEarned") + PlayerPrefs.GetInt("Level4StarsEarned") + PlayerPrefs.GetInt("Level5StarsEarned") + PlayerPrefs.GetInt("Level6StarsEarned") + PlayerPrefs.GetInt("Level7StarsEarned") + PlayerPrefs.GetInt("Level8StarsEarned") + PlayerPrefs.GetInt("Level9StarsEarned") + PlayerPrefs.GetInt("Level10StarsEarned")).ToString();
@@ -210,7 +209,7 @@ public class AmountOfStars1 : MonoBehaviour
 		// once the level is unlocked. The else belongs to the inner if and simply covers the
 		// opposite case.
 		if(level2starsearned == 0)
-			if(level2unlocked.gameObject.active == y)
+			if(level2unlocked.gameObject.active)
 				 level2stars0.gameObject.SetActive(false);
 			else if(!level2unlocked.gameObject.active)
 				level2stars0.gameObject.SetActive(true);
@@ -222,7 +221,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level2starsearned > 2)
 			level2stars3.gameObject.SetActive(true);
 		if(level3starsearned == 0)
-			if(level3unlocked.gameObject.active == y)
+			if(level3unlocked.gameObject.active)
 				 level3stars0.gameObject.SetActive(false);
 			else if(!level3unlocked.gameObject.active)
 				level3stars0.gameObject.SetActive(true);
@@ -234,7 +233,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level3starsearned > 2)
 			level3stars3.gameObject.SetActive(true);
 		if(level4starsearned == 0)
-			if(level4unlocked.gameObject.active == y)
+			if(level4unlocked.gameObject.active)
 				 level4stars0.gameObject.SetActive(false);
 			else if(!level4unlocked.gameObject.active)
 				level4stars0.gameObject.SetActive(true);
@@ -246,7 +245,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level4starsearned > 2)
 			level4stars3.gameObject.SetActive(true);
 		if(level5starsearned == 0)
-			if(level5unlocked.gameObject.active == y)
+			if(level5unlocked.gameObject.active)
 				 level5stars0.gameObject.SetActive(false);
 			else if(!level5unlocked.gameObject.active)
 				level5stars0.gameObject.SetActive(true);
@@ -258,7 +257,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level5starsearned > 2)
 			level5stars3.gameObject.SetActive(true);
 		if(level6starsearned == 0)
-			if(level6unlocked.gameObject.active == y)
+			if(level6unlocked.gameObject.active)
 				 level6stars0.gameObject.SetActive(false);
 			else if(!level6unlocked.gameObject.active)
 				level6stars0.gameObject.SetActive(true);
@@ -270,7 +269,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level6starsearned > 2)
 			level6stars3.gameObject.SetActive(true);
 		if(level7starsearned == 0)
-			if(level7unlocked.gameObject.active == y)
+			if(level7unlocked.gameObject.active)
 				 level7stars0.gameObject.SetActive(false);
 			else if(!level7unlocked.gameObject.active)
 				level7stars0.gameObject.SetActive(true);
@@ -282,7 +281,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level7starsearned > 2)
 			level7stars3.gameObject.SetActive(true);
 		if(level8starsearned == 0)
-			if(level8unlocked.gameObject.active == y)
+			if(level8unlocked.gameObject.active)
 				 level8stars0.gameObject.SetActive(false);
 			else if(!level8unlocked.gameObject.active)
 				level8stars0.gameObject.SetActive(true);
@@ -294,7 +293,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level8starsearned > 2)
 			level8stars3.gameObject.SetActive(true);
 		if(level9starsearned == 0)
-			if(level9unlocked.gameObject.active == y)
+			if(level9unlocked.gameObject.active)
 				 level9stars0.gameObject.SetActive(false);
 			else if(!level9unlocked.gameObject.active)
 				level9stars0.gameObject.SetActive(true);
@@ -306,7 +305,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level9starsearned > 2)
 			level9stars3.gameObject.SetActive(true);
 		if(level10starsearned == 0)
-			if(level10unlocked.gameObject.active == y)
+			if(level10unlocked.gameObject.active)
 				 level10stars0.gameObject.SetActive(false);
 			else if(!level10unlocked.gameObject.active)
 				level10stars0.gameObject.SetActive(true);
@@ -327,7 +326,6 @@ public class AmountOfStars1 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool a = true;
 		// This only hides the lock icons. It sets no per-level flag and shows no level number, yet
 		// the empty-star icons below still appear because they key off the lock icon.
 		if(PlayerPrefs.GetInt("UnlockedAllLevels") == 1)
@@ -397,7 +395,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level1starsearned > 2)
 			level1stars3.gameObject.SetActive(true);
 		if(level2starsearned == 0)
-			if(level2unlocked.gameObject.active == a)
+			if(level2unlocked.gameObject.active)
 				 level2stars0.gameObject.SetActive(false);
 			else if(!level2unlocked.gameObject.active)
 				level2stars0.gameObject.SetActive(true);
@@ -409,7 +407,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level2starsearned > 2)
 			level2stars3.gameObject.SetActive(true);
 		if(level3starsearned == 0)
-			if(level3unlocked.gameObject.active == a)
+			if(level3unlocked.gameObject.active)
 				 level3stars0.gameObject.SetActive(false);
 			else if(!level3unlocked.gameObject.active)
 				level3stars0.gameObject.SetActive(true);
@@ -421,7 +419,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level3starsearned > 2)
 			level3stars3.gameObject.SetActive(true);
 		if(level4starsearned == 0)
-			if(level4unlocked.gameObject.active == a)
+			if(level4unlocked.gameObject.active)
 				 level4stars0.gameObject.SetActive(false);
 			else if(!level4unlocked.gameObject.active)
 				level4stars0.gameObject.SetActive(true);
@@ -433,7 +431,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level4starsearned > 2)
 			level4stars3.gameObject.SetActive(true);
 		if(level5starsearned == 0)
-			if(level5unlocked.gameObject.active == a)
+			if(level5unlocked.gameObject.active)
 				 level5stars0.gameObject.SetActive(false);
 			else if(!level5unlocked.gameObject.active)
 				level5stars0.gameObject.SetActive(true);
@@ -445,7 +443,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level5starsearned > 2)
 			level5stars3.gameObject.SetActive(true);
 		if(level6starsearned == 0)
-			if(level6unlocked.gameObject.active == a)
+			if(level6unlocked.gameObject.active)
 				 level6stars0.gameObject.SetActive(false);
 			else if(!level6unlocked.gameObject.active)
 				level6stars0.gameObject.SetActive(true);
@@ -457,7 +455,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level6starsearned > 2)
 			level6stars3.gameObject.SetActive(true);
 		if(level7starsearned == 0)
-			if(level7unlocked.gameObject.active == a)
+			if(level7unlocked.gameObject.active)
 				 level7stars0.gameObject.SetActive(false);
 			else if(!level7unlocked.gameObject.active)
 				level7stars0.gameObject.SetActive(true);
@@ -469,7 +467,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level7starsearned > 2)
 			level7stars3.gameObject.SetActive(true);
 		if(level8starsearned == 0)
-			if(level8unlocked.gameObject.active == a)
+			if(level8unlocked.gameObject.active)
 				 level8stars0.gameObject.SetActive(false);
 			else if(!level8unlocked.gameObject.active)
 				level8stars0.gameObject.SetActive(true);
@@ -481,7 +479,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level8starsearned > 2)
 			level8stars3.gameObject.SetActive(true);
 		if(level9starsearned == 0)
-			if(level9unlocked.gameObject.active == a)
+			if(level9unlocked.gameObject.active)
 				 level9stars0.gameObject.SetActive(false);
 			else if(!level9unlocked.gameObject.active)
 				level9stars0.gameObject.SetActive(true);
@@ -493,7 +491,7 @@ public class AmountOfStars1 : MonoBehaviour
 		if(level9starsearned > 2)
 			level9stars3.gameObject.SetActive(true);
 		if(level10starsearned == 0)
-			if(level10unlocked.gameObject.active == a)
+			if(level10unlocked.gameObject.active)
 				 level10stars0.gameObject.SetActive(false);
 			else if(!level10unlocked.gameObject.active)
 				level10stars0.gameObject.SetActive(true);

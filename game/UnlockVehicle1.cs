@@ -17,10 +17,9 @@ public GameObject levelpopup1;
   void OnMouseDown ()
   {
   // The popup toggles on each click while the balance is too low.
-  var popupShown = true;
   if ( Input.GetKey ("mouse 0") ){
 	// Needs more than 200, so a balance of exactly 200 cannot buy; 250 buys and leaves 50.
-	if (zombiebrainsearned1 > (200))
+	if (zombiebrainsearned1 > 200)
 	{
 	
 	 zombiebrainsearned1 -=200;
@@ -28,7 +27,7 @@ public GameObject levelpopup1;
 	PlayerPrefs.SetInt("UnlockedVehicle1",1);
 	
 	}
-	else if (levelpopup1.active == popupShown)
+	else if (levelpopup1.active)
       {
       levelpopup1.active = false;
       PlayerPrefs.SetInt("PopUpOn", 0);

@@ -31,9 +31,9 @@ public class FadeInAndOut2 : MonoBehaviour
         }
         else if (fadecount1 > fadetimer1)
         {
-                Color c8 = GetComponent<Renderer>().material.color;
-                c8.a = alpha;
-                GetComponent<Renderer>().material.color = c8;
+                Color c = GetComponent<Renderer>().material.color;
+                c.a = alpha;
+                GetComponent<Renderer>().material.color = c;
                 alpha += .03f;
             
         }

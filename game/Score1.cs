@@ -111,12 +111,12 @@ public class Score1 : MonoBehaviour
 	{
 		// Shows the rising counter until it passes the final score, then shows the exact score.
 		if(scorecounter1 < scoredisplay1){
-		score1.text = (scorecounter1).ToString();
+		score1.text = scorecounter1.ToString();
 		}
 		
 		else if(scorecounter1 > scoredisplay1){
 			scorecountersound1.SetActive(false);
-		score1.text = (scoredisplay1).ToString("");
+		score1.text = scoredisplay1.ToString();
 		scorescale1 ++;
 		
 	}

@@ -17,6 +17,6 @@ public class Score2 : MonoBehaviour
 		
 		// Read every frame so the total stays current; an unset key shows 0.
 		scoredisplay1 = PlayerPrefs.GetInt("TotalZombieBrainsEarned");
-		score1.text =(scoredisplay1).ToString();
+		score1.text =scoredisplay1.ToString();
 		}
 	}
